@@ -1,4 +1,3 @@
-using LormeTec.Primero.Controls.CADIntegration.Inventor.CadAdapters;
 
 namespace LormeTec.Primero.Controls.CADIntegration
 {

@@ -4,11 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using Inventor;
-using AnalysisOptions = Inventor.AnalysisOptions;
 using LormeTec.Primero.Helpers;
 using LormeTec.Primero.Shared;
 using File = System.IO.File;
-using LormeTec.Primero.Plugins;
 using LormeTec.Primero.Controls.Part;
 
 namespace LormeTec.Primero.Controls.CADIntegration

@@ -1,6 +1,5 @@
 using Inventor;
 using LormeTec.Primero.Helpers;
-using LormeTec.Primero.Infrastructure;
 using System;
 using System.Collections.Generic;
 using System.Linq;

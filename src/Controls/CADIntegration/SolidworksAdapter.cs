@@ -180,7 +180,7 @@ namespace LormeTec.Primero.Controls.CADIntegration
             // false returns components of all levels, so parts inside subassemblies are counted as
             // well.
             var components = adapter.Assembly.GetComponents(false);
-            foreach (IComponent comp in components)
+            foreach (IComponent comp in (object[])components)
             {
               progress.ActionText = "Katalogisiere " + comp.Name;
               string filename = comp.GetPathName();

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 
 using LormeTec.Primero.Helpers;
-using LormeTec.Primero.Plugins;
 using LormeTec.Primero.Shared;
 
 namespace LormeTec.Primero.Controls.CADIntegration

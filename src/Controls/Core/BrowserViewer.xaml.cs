@@ -29,7 +29,7 @@ namespace LormeTec.Primero.Controls.Core
         {
             // The browser is disposed here, so this page cannot navigate again afterwards.
             Browser.Dispose();
-            GlobalServices.ModalService.GoBackward();
+            GlobalServices.ModalService.GoBackward(false);
         }
 
         public void ExecuteHotkey(string e)

@@ -2,8 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Threading;
-using LormeTec.Primero.Models.Shared;
-using LormeTec.Primero.Translations;
 
 namespace LormeTec.Primero.Controls.Core
 {

@@ -53,7 +53,7 @@ namespace LormeTec.Primero.Controls.Core
             // Closes the document and clears rendered pages before returning to the previous page.
             pdfViewer.CloseDocument();
             pdfViewer.ClearRenderBuffer();
-            GlobalServices.ModalService.GoBackward();
+            GlobalServices.ModalService.GoBackward(false);
         }
 
         private void ButtonRotate_Clicked(object sender, System.EventArgs e)

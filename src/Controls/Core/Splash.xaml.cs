@@ -7,9 +7,7 @@ using System.IO;
 using System.Threading;
 using LormeTec.Primero;
 using LormeTec.Primero.Helpers;
-using LormeTec.Primero.Models.Shared;
 using LormeTec.Primero.Properties;
-using LormeTec.Primero.Translations;
 using LormeTec.Primero.Updater;
 
 namespace LormeTec.Primero.Controls.Core

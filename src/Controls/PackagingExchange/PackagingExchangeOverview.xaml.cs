@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
-using DataHub;
 using LormeTec.Primero.PrimeroCloud;
 
 

@@ -8,7 +8,6 @@ using System.Windows.Threading;
 using LormeTec.Primero;
 using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Translators;
-using devDept.Eyeshot.Labels;
 using LormeTec.Primero.Helpers;
 
 

@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using System.Windows.Threading;
 
 using LormeTec.Primero.DXFTools;
-using DataHub;
 using devDept.Eyeshot.Entities;
 using devDept.Eyeshot.Translators;
 using devDept.Geometry;
@@ -208,7 +207,7 @@ namespace LormeTec.Primero.Controls.Part
             {
                 List<string> listFiles = new List<string>();
                 var fi = new FileInfo(_filename);
-                string newdxf = AppSettings.TempPath + @"Import\" + Guid.NewGuid().ToString() + @"\" +
+                string newdxf = DataHub.AppSettings.TempPath + @"Import\" + Guid.NewGuid().ToString() + @"\" +
                              fi.Name.Replace(fi.Extension, "") + "- {0}.dxf";
                 ReadAutodesk read = new ReadAutodesk(_filename);
                 read.DoWork();

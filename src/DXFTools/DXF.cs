@@ -132,7 +132,7 @@ namespace LormeTec.Primero.DXFTools
         private static List<double[]> PolylineVertices(DxfEntity e)
         {
             var points = new List<double[]>();
-            foreach (var pair in e.Codes)
+            foreach (var pair in e.Codes.Where(c => c.Key == 10 || c.Key == 20 || c.Key == 42))
             {
                 var value = double.Parse(pair.Value, CultureInfo.InvariantCulture);
                 if (pair.Key == 10) points.Add(new[] { value, 0, 0 });

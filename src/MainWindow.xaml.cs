@@ -49,6 +49,7 @@ namespace LormeTec.Primero
             {
                 InitializeComponent();
                 Instance = this;
+                GlobalServices.ModalService = this;
 
                 var workingRectangle = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
                 if (workingRectangle.Width > 3700)

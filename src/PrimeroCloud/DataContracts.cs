@@ -1097,6 +1097,9 @@ namespace LormeTec.Primero.PrimeroCloud {
         private int BendsField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DescriptionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool Features_IncludeField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -1121,6 +1124,9 @@ namespace LormeTec.Primero.PrimeroCloud {
         private bool IncludeDeburring2Field;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ItemNumberField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private bool LabelOnEveryPartField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
@@ -1137,6 +1143,9 @@ namespace LormeTec.Primero.PrimeroCloud {
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private byte[] PreviewPngField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string ProcessLayersField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private int StateField;
@@ -1166,6 +1175,19 @@ namespace LormeTec.Primero.PrimeroCloud {
                 if ((this.BendsField.Equals(value) != true)) {
                     this.BendsField = value;
                     this.RaisePropertyChanged("Bends");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Description {
+            get {
+                return this.DescriptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DescriptionField, value) != true)) {
+                    this.DescriptionField = value;
+                    this.RaisePropertyChanged("Description");
                 }
             }
         }
@@ -1275,6 +1297,19 @@ namespace LormeTec.Primero.PrimeroCloud {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ItemNumber {
+            get {
+                return this.ItemNumberField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ItemNumberField, value) != true)) {
+                    this.ItemNumberField = value;
+                    this.RaisePropertyChanged("ItemNumber");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public bool LabelOnEveryPart {
             get {
                 return this.LabelOnEveryPartField;
@@ -1348,6 +1383,19 @@ namespace LormeTec.Primero.PrimeroCloud {
                 if ((object.ReferenceEquals(this.PreviewPngField, value) != true)) {
                     this.PreviewPngField = value;
                     this.RaisePropertyChanged("PreviewPng");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ProcessLayers {
+            get {
+                return this.ProcessLayersField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.ProcessLayersField, value) != true)) {
+                    this.ProcessLayersField = value;
+                    this.RaisePropertyChanged("ProcessLayers");
                 }
             }
         }
@@ -2810,7 +2858,16 @@ namespace LormeTec.Primero.PrimeroCloud {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private System.DateTime CreatedOnField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string DescriptionField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Guid EntryIdField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private int QuantityField;
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -2823,6 +2880,32 @@ namespace LormeTec.Primero.PrimeroCloud {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime CreatedOn {
+            get {
+                return this.CreatedOnField;
+            }
+            set {
+                if ((this.CreatedOnField.Equals(value) != true)) {
+                    this.CreatedOnField = value;
+                    this.RaisePropertyChanged("CreatedOn");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Description {
+            get {
+                return this.DescriptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DescriptionField, value) != true)) {
+                    this.DescriptionField = value;
+                    this.RaisePropertyChanged("Description");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Guid EntryId {
             get {
                 return this.EntryIdField;
@@ -2831,6 +2914,19 @@ namespace LormeTec.Primero.PrimeroCloud {
                 if ((this.EntryIdField.Equals(value) != true)) {
                     this.EntryIdField = value;
                     this.RaisePropertyChanged("EntryId");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Quantity {
+            get {
+                return this.QuantityField;
+            }
+            set {
+                if ((this.QuantityField.Equals(value) != true)) {
+                    this.QuantityField = value;
+                    this.RaisePropertyChanged("Quantity");
                 }
             }
         }
@@ -2902,7 +2998,13 @@ namespace LormeTec.Primero.PrimeroCloud {
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private byte[] FileContentField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
         private System.Guid FileIdField;
+        
+        [System.Runtime.Serialization.OptionalFieldAttribute()]
+        private string FileNameField;
         
         [global::System.ComponentModel.BrowsableAttribute(false)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -2915,6 +3017,19 @@ namespace LormeTec.Primero.PrimeroCloud {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
+        public byte[] FileContent {
+            get {
+                return this.FileContentField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FileContentField, value) != true)) {
+                    this.FileContentField = value;
+                    this.RaisePropertyChanged("FileContent");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public System.Guid FileId {
             get {
                 return this.FileIdField;
@@ -2923,6 +3038,19 @@ namespace LormeTec.Primero.PrimeroCloud {
                 if ((this.FileIdField.Equals(value) != true)) {
                     this.FileIdField = value;
                     this.RaisePropertyChanged("FileId");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string FileName {
+            get {
+                return this.FileNameField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.FileNameField, value) != true)) {
+                    this.FileNameField = value;
+                    this.RaisePropertyChanged("FileName");
                 }
             }
         }

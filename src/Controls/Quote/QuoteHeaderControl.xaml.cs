@@ -89,6 +89,7 @@ namespace LormeTec.Primero.Controls.Quote
         {
             var result = MessageBox.Show("Möchten Sie das Angebot wirklich neu berechnen?\r\n\r\nDas Lieferfenster kann sich dadurch verschieben.", "Primero Admin", MessageBoxButton.OKCancel);
             if (result != MessageBoxResult.OK) return;
+            DataHub.Client.Document_Quote_Recalculate(DataHub.CustomerData.User, Document);
         }
     }
 }

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 
+// The tests share the program's static state (DataHub), so they run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace LormeTec.Primero.Tests
 {
     /// <summary>

@@ -1,0 +1,54 @@
+// Starts the stand-ins for the cloud service and the VAT check on this machine, at the addresses
+// src/App.config points at: PrimeroCloudService.exe [base address], default http://localhost:8733/.
+using System;
+using System.IO;
+using System.ServiceModel;
+
+namespace PrimeroCloudService
+{
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            var baseAddress = args.Length > 0 ? args[0] : "http://localhost:8733/";
+            using (Start(baseAddress))
+            {
+                Console.WriteLine("Cloud service stand-in at {0}PrimeroCloud, VAT check at {0}VATService. Enter ends it.", baseAddress);
+                Console.ReadLine();
+            }
+        }
+
+        /// <summary>
+        /// Hosts both services under the base address; disposing the result stops them.
+        /// </summary>
+        public static IDisposable Start(string baseAddress)
+        {
+            var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue };
+            binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
+            binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
+            var cloud = new ServiceHost(new CloudService(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CloudData.xml")));
+            cloud.AddServiceEndpoint(typeof(ICloudService), binding, new Uri(baseAddress + "PrimeroCloud"));
+            var vat = new ServiceHost(new VatService());
+            vat.AddServiceEndpoint(typeof(IVatService), new BasicHttpBinding(), new Uri(baseAddress + "VATService"));
+            cloud.Open();
+            vat.Open();
+            return new Hosts(cloud, vat);
+        }
+
+        private class Hosts : IDisposable
+        {
+            private readonly ServiceHost[] hosts;
+
+            public Hosts(params ServiceHost[] hosts)
+            {
+                this.hosts = hosts;
+            }
+
+            public void Dispose()
+            {
+                foreach (var host in hosts)
+                    host.Close();
+            }
+        }
+    }
+}

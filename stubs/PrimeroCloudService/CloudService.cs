@@ -305,14 +305,22 @@ namespace PrimeroCloudService
         }
 
         /// <summary>
-        /// The analysis ends waiting for the grain direction when the material has a surface
-        /// that needs one and none is set, else ready.
+        /// A part of a material family gets the family's first material, as no model is measured.
+        /// The analysis ends waiting for the grain direction when the material has a surface that
+        /// needs one and none is set, else ready.
         /// </summary>
         public void Part_SendToAnalyser(User user, Part part)
         {
-            var family = families.Concat(materials).FirstOrDefault(x => x.SMMaterialId == part.MaterialId);
-            var needsGrain = family != null && (family.Brushed || family.GrindedA || family.GrindedB) && string.IsNullOrEmpty(part.GrainDirection);
-            SetState(part, needsGrain ? 500 : 1000, needsGrain ? "Faserrichtung festlegen" : "bereit");
+            var known = parts.ContainsKey(part.PartId) ? parts[part.PartId] : part;
+            var family = families.FirstOrDefault(x => x.SMMaterialId == known.MaterialId);
+            var material = family == null ? materials.FirstOrDefault(x => x.SMMaterialId == known.MaterialId) : materials.Where(x => x.Family == family.Family).OrderBy(x => x.Thickness).FirstOrDefault();
+            if (material != null)
+            {
+                known.MaterialId = material.SMMaterialId;
+                known.MaterialDescription = material.Name;
+            }
+            var needsGrain = material != null && (material.Brushed || material.GrindedA || material.GrindedB) && string.IsNullOrEmpty(known.GrainDirection);
+            SetState(known, needsGrain ? 500 : 1000, needsGrain ? "Faserrichtung festlegen" : "bereit");
         }
 
         public void Part_SendToCamBend(User user, Part part)

@@ -72,7 +72,7 @@ namespace LormeTec.Primero.Controls.Jobs
         private void ShowPartList(List<JobPart> parts)
         {
             _jobParts = parts;
-            var tags = _jobParts.SelectMany(x => (x.Part.Tags ?? "").Split(';')).Select(x => x.Trim()).Where(x => x != "").Distinct().OrderBy(x => x);
+            var tags = _jobParts.SelectMany(TagsOf).Distinct().OrderBy(x => x);
             PanelTags.Children.Clear();
             foreach (var tag in new[] { "Alle" }.Concat(tags))
             {
@@ -90,12 +90,20 @@ namespace LormeTec.Primero.Controls.Jobs
         private void ShowParts()
         {
             PanelParts.Children.Clear();
-            foreach (var jobPart in _jobParts.Where(x => _tagFilter == "Alle" || (x.Part.Tags ?? "").Split(';').Any(t => t.Trim() == _tagFilter)))
+            foreach (var jobPart in _jobParts.Where(x => _tagFilter == "Alle" || TagsOf(x).Contains(_tagFilter)))
             {
                 var card = new JobPartElement(jobPart) { Width = 200, Height = 260, Margin = new Thickness(5) };
                 card.Clicked += PartCard_Clicked;
                 PanelParts.Children.Add(card);
             }
+        }
+
+        /// <summary>
+        /// The tags of a part, kept in its Tags separated by ';'.
+        /// </summary>
+        private static IEnumerable<string> TagsOf(JobPart jobPart)
+        {
+            return (jobPart.Part.Tags ?? "").Split(';').Select(x => x.Trim()).Where(x => x != "");
         }
 
         /// <summary>

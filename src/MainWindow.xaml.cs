@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
@@ -988,7 +989,7 @@ namespace LormeTec.Primero
             techInfo.DeleteFile();
             using (var client = new WebClient())
             {
-                client.DownloadFile("https://storage.example/update/TecInfo_Bend.pdf", techInfo);
+                client.DownloadFile(ConfigurationManager.AppSettings["FileStorageUrl"] + "update/TecInfo_Bend.pdf", techInfo);
             }
             if (File.Exists(techInfo))
             {
@@ -1034,7 +1035,7 @@ namespace LormeTec.Primero
             techInfo.DeleteFile();
             using (var client = new WebClient())
             {
-                client.DownloadFile("https://storage.example/update/TecInfo_DXF.pdf", techInfo);
+                client.DownloadFile(ConfigurationManager.AppSettings["FileStorageUrl"] + "update/TecInfo_DXF.pdf", techInfo);
             }
             if (File.Exists(techInfo))
             {

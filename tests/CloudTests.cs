@@ -23,11 +23,17 @@ namespace LormeTec.Primero.Tests
 
         public CloudTests()
         {
+            baseAddress = FreeAddress();
+            hosts = PrimeroCloudService.Program.Start(baseAddress, FreeAddress());
+        }
+
+        private static string FreeAddress()
+        {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
-            baseAddress = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/";
+            var address = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/";
             listener.Stop();
-            hosts = PrimeroCloudService.Program.Start(baseAddress);
+            return address;
         }
 
         public void Dispose()
@@ -89,7 +95,7 @@ namespace LormeTec.Primero.Tests
                 File.WriteAllText(temp.Path + "plate.dxf", "0\nSECTION\n2\nENTITIES\n0\nENDSEC\n0\nEOF\n");
                 var material = DataHub.Client.Material_GetList().First();
                 var jobPart = new PartImport(temp.Path + "plate.dxf").Import(job.JobId, material, 4, true, false, "P-1", "Platte", new[] { "0" });
-                Assert.Equal(1000, DataHub.Client.JobPart_GetList(DataHub.CustomerData.User, job.JobId).Single().Part.State);
+                Assert.Equal((int)PartStates.Valid, DataHub.Client.JobPart_GetList(DataHub.CustomerData.User, job.JobId).Single().Part.State);
 
                 DataHub.ActiveJob = job;
                 DataHub.ShutdownRequest = false;
@@ -104,6 +110,31 @@ namespace LormeTec.Primero.Tests
                 Assert.False(File.Exists(temp.Path + @"Parts\" + jobPart.PartId + ".stp"));
                 DataHub.ShutdownRequest = false;
             }
+        }
+
+        [Fact]
+        public void FilesSideloadedForTheCustomerLandInTheImportMonitorOnce()
+        {
+            DataHub.Client = Client();
+            DataHub.CustomerData = CreateAccountAndLogin(DataHub.Client);
+            var sideload = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sideload", "10001");
+            var monitor = AppDomain.CurrentDomain.BaseDirectory + "Cache\\ImportMonitor\\";
+            Directory.CreateDirectory(sideload);
+            File.WriteAllText(Path.Combine(sideload, "plate.stp"), "ISO-10303-21;");
+            File.WriteAllText(Path.Combine(sideload, "plate.cadxml"), "<CadPart />");
+
+            DataHub.ShutdownRequest = false;
+            var task = Task.Run(() => BackgroundTasks.SideLoadFiles_Monitor());
+            for (var i = 0; i < 100 && !File.Exists(monitor + "plate.cadxml"); i++)
+                Thread.Sleep(100);
+            DataHub.ShutdownRequest = true;
+            Assert.True(task.Wait(5000));
+            DataHub.ShutdownRequest = false;
+
+            Assert.Equal("ISO-10303-21;", File.ReadAllText(monitor + "plate.stp"));
+            Assert.Equal("<CadPart />", File.ReadAllText(monitor + "plate.cadxml"));
+            Assert.Empty(DataHub.Client.SideloadingFiles_GetList(DataHub.CustomerData.User));
+            Directory.Delete(monitor, true);
         }
 
         [Fact]

@@ -1,10 +1,12 @@
 // Stand-in for the vendor's cloud service (see ICloudService.cs): keeps what the program sends in
-// memory while it runs. It prices nothing and sends nothing to machines: a part sent to
-// processing moves to the state that processing ends in, and a quote request comes back ready to
-// order. The lists the program only reads come from CloudData.xml beside it.
+// memory while it runs. It sends nothing to machines: a part sent to processing moves to the
+// state that processing ends in, and a quote request comes back ready to order, priced at its
+// material's price per piece. The lists the program only reads come from CloudData.xml beside it;
+// the files handed to a workstation lie in the folder Sideload\<customer number> beside it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using System.Text;
@@ -21,6 +23,9 @@ namespace PrimeroCloudService
         private readonly List<PartStateEnum> partStates = new List<PartStateEnum>();
         private readonly List<RejectReason> rejectReasons = new List<RejectReason>();
         private readonly Dictionary<string, Coupon> coupons = new Dictionary<string, Coupon>();
+        private readonly Dictionary<Guid, decimal> prices = new Dictionary<Guid, decimal>();
+        private readonly List<KeyValuePair<PackagingExchangeLog, bool>> packagingExchange = new List<KeyValuePair<PackagingExchangeLog, bool>>();
+        private readonly string sideloadFolder;
 
         private readonly Dictionary<Guid, Customer> customers = new Dictionary<Guid, Customer>();
         private readonly Dictionary<Guid, User> users = new Dictionary<Guid, User>();
@@ -38,19 +43,32 @@ namespace PrimeroCloudService
         private readonly List<NewsFeed> news = new List<NewsFeed>();
         private int documentNumber;
 
+        /// <summary>
+        /// How long a quote can be ordered from its date.
+        /// </summary>
+        private const int QuoteValidDays = 14;
+
         public CloudService(string dataFile)
         {
+            sideloadFolder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(dataFile)), "Sideload");
             var data = XDocument.Load(dataFile).Root;
             foreach (var x in data.Elements("MaterialFamily"))
                 families.Add(ReadMaterial(x));
             foreach (var x in data.Elements("Material"))
+            {
                 materials.Add(ReadMaterial(x));
+                prices[(Guid)x.Attribute("Id")] = (decimal)x.Attribute("Price");
+            }
             foreach (var x in data.Elements("PartState"))
                 partStates.Add(new PartStateEnum { PartStateId = (int)x.Attribute("Id"), Description = (string)x.Attribute("Description") });
             foreach (var x in data.Elements("RejectReason"))
                 rejectReasons.Add(new RejectReason { RejectReasonId = (int)x.Attribute("Id"), Description = (string)x.Attribute("Description") });
             foreach (var x in data.Elements("Coupon"))
                 coupons[((string)x.Attribute("Code")).ToUpper()] = new Coupon { EntryId = (Guid)x.Attribute("Id"), Description = (string)x.Attribute("Description"), ValidTillDate = (DateTime)x.Attribute("ValidTill") };
+            foreach (var x in data.Elements("News"))
+                news.Add(new NewsFeed { EntryId = (Guid)x.Attribute("Id"), Title = (string)x.Attribute("Title"), ImagePath = (string)x.Attribute("ImagePath"), ReadMoreLink = (string)x.Attribute("ReadMoreLink"), ReleaseStart = (DateTime)x.Attribute("ReleaseStart"), CheckSum = "" });
+            foreach (var x in data.Elements("PackagingExchange"))
+                packagingExchange.Add(new KeyValuePair<PackagingExchangeLog, bool>(new PackagingExchangeLog { EntryId = (Guid)x.Attribute("Id"), Description = (string)x.Attribute("Description"), Quantity = (int)x.Attribute("Quantity"), CreatedOn = (DateTime)x.Attribute("CreatedOn") }, (bool)x.Attribute("Open")));
         }
 
         private static Material ReadMaterial(XElement x)
@@ -226,12 +244,24 @@ namespace PrimeroCloudService
 
         public PackagingExchangeLog[] PackagingExchangeLog_GetList(User user, bool openOnly)
         {
-            return new PackagingExchangeLog[0];
+            return packagingExchange.Where(x => x.Value || !openOnly).Select(x => x.Key).ToArray();
         }
 
+        /// <summary>
+        /// Hands out the files lying in the customer's sideload folder, each once.
+        /// </summary>
         public SideloadingFile[] SideloadingFiles_GetList(User user)
         {
-            return new SideloadingFile[0];
+            var folder = Path.Combine(sideloadFolder, customers[CustomerOf(user)].CustomerNumber);
+            if (!Directory.Exists(folder))
+                return new SideloadingFile[0];
+            var files = new List<SideloadingFile>();
+            foreach (var file in Directory.GetFiles(folder))
+            {
+                files.Add(new SideloadingFile { FileId = Guid.NewGuid(), FileName = Path.GetFileName(file), FileContent = File.ReadAllBytes(file) });
+                File.Delete(file);
+            }
+            return files.ToArray();
         }
 
         // Jobs and parts
@@ -306,8 +336,6 @@ namespace PrimeroCloudService
 
         /// <summary>
         /// A part of a material family gets the family's first material, as no model is measured.
-        /// The analysis ends waiting for the grain direction when the material has a surface that
-        /// needs one and none is set, else ready.
         /// </summary>
         public void Part_SendToAnalyser(User user, Part part)
         {
@@ -319,8 +347,23 @@ namespace PrimeroCloudService
                 known.MaterialId = material.SMMaterialId;
                 known.MaterialDescription = material.Name;
             }
+            MakeReady(known);
+        }
+
+        /// <summary>
+        /// Ends waiting for the grain direction when the material has a surface that needs one
+        /// and none is set; else ready, without a bending program when the part is to be bent.
+        /// </summary>
+        private void MakeReady(Part known)
+        {
+            var material = materials.FirstOrDefault(x => x.SMMaterialId == known.MaterialId);
             var needsGrain = material != null && (material.Brushed || material.GrindedA || material.GrindedB) && string.IsNullOrEmpty(known.GrainDirection);
-            SetState(known, needsGrain ? 500 : 1000, needsGrain ? "Faserrichtung festlegen" : "bereit");
+            if (needsGrain)
+                SetState(known, 500, "Faserrichtung festlegen");
+            else if (known.IncludeBending && known.Bends > 0)
+                SetState(known, 1000, "bereit, ohne automatisches Biegeprogramm");
+            else
+                SetState(known, 4000, "bereit");
         }
 
         public void Part_SendToCamBend(User user, Part part)
@@ -335,6 +378,7 @@ namespace PrimeroCloudService
 
         public void Part_SendToDocumentGenerator(User user, Part part)
         {
+            MakeReady(parts.ContainsKey(part.PartId) ? parts[part.PartId] : part);
         }
 
         private void SetState(Part part, int state, string description)
@@ -347,15 +391,21 @@ namespace PrimeroCloudService
 
         // Quotes, orders and their files
 
+        /// <summary>
+        /// A quote ready to order expires QuoteValidDays after its date.
+        /// </summary>
         public Document[] Job_GetDocumentList(User user, Guid jobId)
         {
-            return documents.Values.Where(x => x.Header.JobId == jobId && x.Header.State != 80010).ToArray();
+            var list = documents.Values.Where(x => x.Header.JobId == jobId && x.Header.State != 80010).ToArray();
+            foreach (var document in list.Where(x => x.Header.State == 300 && x.Header.CreateDate.AddDays(QuoteValidDays) < DateTime.Now))
+                document.Header.State = 350;
+            return list;
         }
 
         /// <summary>
-        /// A new request comes back as a quote ready to order, with its number, five shipping
-        /// dates a week apart from the request date, and its PDF among the job's files. A known
-        /// quote is kept as sent.
+        /// A new request comes back as a quote ready to order, with its number, its lines' parts
+        /// and prices, five shipping dates a week apart from the request date, and its PDF among
+        /// the job's files. A known quote is kept as sent.
         /// </summary>
         public void Document_Quote_CreateUpdate(User user, Document document)
         {
@@ -371,6 +421,7 @@ namespace PrimeroCloudService
 
         public void Document_Quote_Recalculate(User user, Document document)
         {
+            document.Header.CreateDate = DateTime.Now;
             MakeReady(document);
             documents[document.Header.DocumentId] = document;
         }
@@ -381,10 +432,19 @@ namespace PrimeroCloudService
         }
 
         /// <summary>
-        /// The order goes into production; its lines count as ordered in the job.
+        /// The order goes into production; its lines count as ordered in the job and its coupon
+        /// as consumed. A known order is kept as sent.
         /// </summary>
         public void Document_Order_CreateUpdate(User user, Document document)
         {
+            Document known;
+            if (documents.TryGetValue(document.Header.DocumentId, out known) && known.Header.isOrder)
+            {
+                documents[document.Header.DocumentId] = document;
+                return;
+            }
+            foreach (var coupon in coupons.Values.Where(x => x.EntryId == document.Header.CouponId))
+                coupon.Consumed = true;
             document.Header.isOrder = true;
             document.Header.State = 500;
             documents[document.Header.DocumentId] = document;
@@ -394,12 +454,21 @@ namespace PrimeroCloudService
             AddJobFile(document, 200, "Auftragsbestätigung");
         }
 
-        private static void MakeReady(Document document)
+        private void MakeReady(Document document)
         {
             document.Header.State = 300;
             var date = document.Header.CreateDate.Date;
             foreach (var line in document.Lines)
             {
+                Part part;
+                if (parts.TryGetValue(line.PartId, out part))
+                {
+                    line.PartNumber = part.ItemNumber;
+                    line.Description = part.Description;
+                    line.MaterialDescription = part.MaterialDescription;
+                    decimal price;
+                    line.Price = prices.TryGetValue(part.MaterialId, out price) ? line.Quantity * price : 0;
+                }
                 line.Shipping1Date = date.AddDays(7);
                 line.Shipping2Date = date.AddDays(14);
                 line.Shipping3Date = date.AddDays(21);

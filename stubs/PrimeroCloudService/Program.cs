@@ -1,5 +1,7 @@
-// Starts the stand-ins for the cloud service and the VAT check on this machine, at the addresses
-// src/App.config points at: PrimeroCloudService.exe [base address], default http://localhost:8733/.
+// Starts the stand-ins for the cloud service, the VAT check and the file storage on this machine,
+// at the addresses src/App.config points at:
+// PrimeroCloudService.exe [base address] [file address], default http://localhost:8733/ and
+// http://localhost:8734/.
 using System;
 using System.IO;
 using System.ServiceModel;
@@ -11,17 +13,19 @@ namespace PrimeroCloudService
         public static void Main(string[] args)
         {
             var baseAddress = args.Length > 0 ? args[0] : "http://localhost:8733/";
-            using (Start(baseAddress))
+            var fileAddress = args.Length > 1 ? args[1] : "http://localhost:8734/";
+            using (Start(baseAddress, fileAddress))
             {
-                Console.WriteLine("Cloud service stand-in at {0}PrimeroCloud, VAT check at {0}VATService. Enter ends it.", baseAddress);
+                Console.WriteLine("Cloud service stand-in at {0}PrimeroCloud, VAT check at {0}VATService, files at {1}. Enter ends it.", baseAddress, fileAddress);
                 Console.ReadLine();
             }
         }
 
         /// <summary>
-        /// Hosts both services under the base address; disposing the result stops them.
+        /// Hosts both services under the base address and the storage folder's files under the
+        /// file address; disposing the result stops them.
         /// </summary>
-        public static IDisposable Start(string baseAddress)
+        public static IDisposable Start(string baseAddress, string fileAddress)
         {
             var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, MaxBufferSize = int.MaxValue };
             binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
@@ -32,14 +36,14 @@ namespace PrimeroCloudService
             vat.AddServiceEndpoint(typeof(IVatService), new BasicHttpBinding(), new Uri(baseAddress + "VATService"));
             cloud.Open();
             vat.Open();
-            return new Hosts(cloud, vat);
+            return new Hosts(cloud, vat, new FileServer(fileAddress, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "storage")));
         }
 
         private class Hosts : IDisposable
         {
-            private readonly ServiceHost[] hosts;
+            private readonly IDisposable[] hosts;
 
-            public Hosts(params ServiceHost[] hosts)
+            public Hosts(params IDisposable[] hosts)
             {
                 this.hosts = hosts;
             }
@@ -47,7 +51,7 @@ namespace PrimeroCloudService
             public void Dispose()
             {
                 foreach (var host in hosts)
-                    host.Close();
+                    host.Dispose();
             }
         }
     }

@@ -878,7 +878,7 @@ namespace LormeTec.Primero
 
         private bool CheckLoginState()
         {
-            if (DataHub.CustomerData.User == null)
+            if (DataHub.CustomerData == null || DataHub.CustomerData.User == null)
             {
                 MessageBox.Show("Bitte melden Sie sich zuerst am System an!", DataHub.MessageboxHeader, MessageBoxButton.OK, MessageBoxImage.Information);
                 FlyOutSettings.IsOpen = true;
@@ -957,6 +957,8 @@ namespace LormeTec.Primero
 
         private void ButtonShowArchive(object sender, MouseButtonEventArgs e)
         {
+            if (!CheckLoginState()) return;
+
             activeControl.Content = new JobsOverviewArchive();
         }
 

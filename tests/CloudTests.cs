@@ -119,6 +119,8 @@ namespace LormeTec.Primero.Tests
             DataHub.CustomerData = CreateAccountAndLogin(DataHub.Client);
             var sideload = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sideload", "10001");
             var monitor = AppDomain.CurrentDomain.BaseDirectory + "Cache\\ImportMonitor\\";
+            File.Delete(monitor + "plate.stp");
+            File.Delete(monitor + "plate.cadxml");
             Directory.CreateDirectory(sideload);
             File.WriteAllText(Path.Combine(sideload, "plate.stp"), "ISO-10303-21;");
             File.WriteAllText(Path.Combine(sideload, "plate.cadxml"), "<CadPart />");
@@ -134,7 +136,8 @@ namespace LormeTec.Primero.Tests
             Assert.Equal("ISO-10303-21;", File.ReadAllText(monitor + "plate.stp"));
             Assert.Equal("<CadPart />", File.ReadAllText(monitor + "plate.cadxml"));
             Assert.Empty(DataHub.Client.SideloadingFiles_GetList(DataHub.CustomerData.User));
-            Directory.Delete(monitor, true);
+            File.Delete(monitor + "plate.stp");
+            File.Delete(monitor + "plate.cadxml");
         }
 
         [Fact]

@@ -26,14 +26,16 @@ namespace LormeTec.Primero.Helpers
         }
 
         /// <summary>
-        /// Copies the program folder into the user's documents and starts the copy; false, and
-        /// nothing copied, when the program already runs from there or the copy fails.
+        /// Copies the program folder into the user's documents and starts the copy; false when the
+        /// program already runs from there or the copy fails, and then a folder this install
+        /// made is removed again, an existing installation kept.
         /// </summary>
         public static bool InstallToDocuments()
         {
             var target = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), FolderName);
             if (string.Equals(Path.GetFullPath(target), ProgramFolder, StringComparison.OrdinalIgnoreCase))
                 return false;
+            var existed = Directory.Exists(target);
             try
             {
                 CopyFolder(ProgramFolder, target);
@@ -43,7 +45,8 @@ namespace LormeTec.Primero.Helpers
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
-                target.DeleteDirectory();
+                if (!existed)
+                    target.DeleteDirectory();
                 return false;
             }
         }
@@ -58,8 +61,8 @@ namespace LormeTec.Primero.Helpers
         }
 
         /// <summary>
-        /// Copies the program folder onto the first removable drive and says where, or that there
-        /// is none.
+        /// Copies the program folder, without this workstation's settings, version information
+        /// and cache, onto the first removable drive and says where, or that there is none.
         /// </summary>
         public static void CopyToUSB()
         {
@@ -70,16 +73,19 @@ namespace LormeTec.Primero.Helpers
                 return;
             }
             var target = Path.Combine(drive.RootDirectory.FullName, FolderName);
-            CopyFolder(ProgramFolder, target);
+            CopyFolder(ProgramFolder, target, "settings.xml", "versioninfo.xml", "Cache");
             MessageBox.Show("Das Programm wurde nach " + target + " kopiert.", DataHub.MessageboxHeader, MessageBoxButton.OK, MessageBoxImage.Information);
         }
 
-        private static void CopyFolder(string source, string target)
+        /// <summary>
+        /// Copies the folder with its subfolders, but for the files and folders named to leave out.
+        /// </summary>
+        private static void CopyFolder(string source, string target, params string[] leaveOut)
         {
             Directory.CreateDirectory(target);
-            foreach (var file in Directory.GetFiles(source))
+            foreach (var file in Directory.GetFiles(source).Where(x => !leaveOut.Contains(Path.GetFileName(x), StringComparer.OrdinalIgnoreCase)))
                 File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
-            foreach (var folder in Directory.GetDirectories(source))
+            foreach (var folder in Directory.GetDirectories(source).Where(x => !leaveOut.Contains(Path.GetFileName(x), StringComparer.OrdinalIgnoreCase)))
                 CopyFolder(folder, Path.Combine(target, Path.GetFileName(folder)));
         }
     }

@@ -87,10 +87,7 @@ namespace devDept.Eyeshot.Entities
     {
         public BlockReference(string blockName)
         {
-            BlockName = blockName;
         }
-
-        public string BlockName { get; }
     }
 
     public class Solid3D : Entity

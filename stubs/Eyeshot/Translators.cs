@@ -102,7 +102,7 @@ namespace devDept.Eyeshot.Translators
 
     public class WriteAutodesk : WriteFileAsync
     {
-        public enum formatType { ASCII, Binary }
+        public enum formatType { ASCII }
         public enum versionType { AutoCAD2004 }
 
         public WriteAutodesk(WriteFileParams parameters, Stream stream, formatType format)

@@ -10,7 +10,7 @@ using devDept.Graphics;
 
 namespace devDept.Eyeshot
 {
-    public enum displayType { Wireframe, Shaded, Rendered }
+    public enum displayType { Shaded, Rendered }
     public enum viewType { Top, Left, Isometric }
     public enum edgeColorMethodType { EntityColor }
 
@@ -147,7 +147,7 @@ namespace devDept.Eyeshot
 
 namespace devDept.Graphics
 {
-    public enum projectionType { Perspective, Orthographic }
+    public enum projectionType { Orthographic }
     public enum shadowType { None }
     public enum realisticShadowQualityType { Low }
     public enum backgroundStyleType { Solid, UniformColor }
@@ -155,5 +155,5 @@ namespace devDept.Graphics
 
 namespace devDept.Serialization
 {
-    public enum contentType { All, Selected }
+    public enum contentType { Selected }
 }

@@ -27,9 +27,9 @@ namespace Inventor
         kVariesBOMStructure
     }
 
-    public enum BOMQuantityTypeEnum { kEachBOMQuantity }
+    public enum BOMQuantityTypeEnum { }
 
-    public enum LevelOfDetailEnum { kMasterLevelOfDetail, kSubstituteLevelOfDetail }
+    public enum LevelOfDetailEnum { kSubstituteLevelOfDetail }
 
     public interface Application
     {

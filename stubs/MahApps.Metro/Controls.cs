@@ -8,7 +8,7 @@ using System.Windows.Markup;
 
 namespace MahApps.Metro.Controls
 {
-    public enum Position { Left, Right, Top, Bottom }
+    public enum Position { Left, Right }
 
     /// <summary>
     /// A window that shows its flyouts over its content.
@@ -48,7 +48,8 @@ namespace MahApps.Metro.Controls
     }
 
     /// <summary>
-    /// A panel with a header on the side Position names, shown while IsOpen.
+    /// A panel with a header at the side Position names, shown while IsOpen; its background
+    /// covers the page under it.
     /// </summary>
     public class Flyout : HeaderedContentControl
     {
@@ -66,6 +67,16 @@ namespace MahApps.Metro.Controls
         public Flyout()
         {
             Background = System.Windows.Media.Brushes.White;
+            var border = new FrameworkElementFactory(typeof(Border));
+            border.SetValue(Border.BackgroundProperty, new TemplateBindingExtension(BackgroundProperty));
+            var panel = new FrameworkElementFactory(typeof(DockPanel));
+            var header = new FrameworkElementFactory(typeof(ContentPresenter));
+            header.SetValue(ContentPresenter.ContentSourceProperty, "Header");
+            header.SetValue(DockPanel.DockProperty, Dock.Top);
+            panel.AppendChild(header);
+            panel.AppendChild(new FrameworkElementFactory(typeof(ContentPresenter)));
+            border.AppendChild(panel);
+            Template = new ControlTemplate(typeof(Flyout)) { VisualTree = border };
             Update();
         }
 
@@ -84,9 +95,8 @@ namespace MahApps.Metro.Controls
         private void Update()
         {
             Visibility = IsOpen ? Visibility.Visible : Visibility.Collapsed;
-            var vertical = Position == Position.Left || Position == Position.Right;
-            HorizontalAlignment = Position == Position.Left ? HorizontalAlignment.Left : Position == Position.Right ? HorizontalAlignment.Right : HorizontalAlignment.Stretch;
-            VerticalAlignment = vertical ? VerticalAlignment.Stretch : Position == Position.Top ? VerticalAlignment.Top : VerticalAlignment.Bottom;
+            HorizontalAlignment = Position == Position.Left ? HorizontalAlignment.Left : HorizontalAlignment.Right;
+            VerticalAlignment = VerticalAlignment.Stretch;
         }
     }
 

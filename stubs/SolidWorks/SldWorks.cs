@@ -49,7 +49,7 @@ namespace SolidWorks.Interop.sldworks
 
 namespace SolidWorks.Interop.swconst
 {
-    public enum swDocumentTypes_e { swDocPART = 1, swDocASSEMBLY = 2, swDocDRAWING = 3 }
+    public enum swDocumentTypes_e { swDocPART = 1, swDocDRAWING = 3 }
     public enum swOpenDocOptions_e { swOpenDocOptions_Silent = 1 }
     public enum swSaveAsVersion_e { swSaveAsCurrentVersion = 0 }
     public enum swSaveAsOptions_e { swSaveAsOptions_Silent = 1 }

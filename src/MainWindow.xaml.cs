@@ -587,9 +587,9 @@ namespace LormeTec.Primero
                                 pdfExtension = ".step";
 
                             if (File.Exists(file.ToLower().Replace(pdfExtension, ".pdf")))
-                                File.Copy(file.ToLower().Replace(pdfExtension, ".pdf"), newFile.ToLower().Replace(pdfExtension, ".pdf"), true);
+                                File.Copy(file.ToLower().Replace(pdfExtension, ".pdf"), newFile.ToLower().Replace(".stp", ".pdf"), true);
                             if (File.Exists(file.ToLower().Replace(pdfExtension, ".cadxml")))
-                                File.Copy(file.ToLower().Replace(pdfExtension, ".cadxml"), newFile.ToLower().Replace(pdfExtension, ".cadxml"), true);
+                                File.Copy(file.ToLower().Replace(pdfExtension, ".cadxml"), newFile.ToLower().Replace(".stp", ".cadxml"), true);
 
                             var content = fInfo.Name.Remove(fInfo.Name.Length - fInfo.Extension.Length) + " - " + i + "|" + block.Name;
                             File.WriteAllText(newFile.ToLower().Replace(".stp", ".txt"), content);
@@ -634,10 +634,10 @@ namespace LormeTec.Primero
                             if (file.ToLower().EndsWith("step"))
                                 pdfExtension = ".step";
                             if (File.Exists(file.ToLower().Replace(pdfExtension, ".pdf")))
-                                File.Copy(file.ToLower().Replace(pdfExtension, ".pdf"), newFile.ToLower().Replace(pdfExtension, ".pdf"), true);
+                                File.Copy(file.ToLower().Replace(pdfExtension, ".pdf"), newFile.ToLower().Replace(".stp", ".pdf"), true);
                             
                             var content = fInfo.Name.Remove(fInfo.Name.Length - fInfo.Extension.Length) + " - " + i + "|" + fInfo.Name.Remove(fInfo.Name.Length - fInfo.Extension.Length) + " - " + i;
-                            File.WriteAllText(newFile.ToLower().Replace(pdfExtension, ".txt"), content);
+                            File.WriteAllText(newFile.ToLower().Replace(".stp", ".txt"), content);
                             
                             _fileToImport.Enqueue(newFile);
                             i++;
@@ -652,7 +652,7 @@ namespace LormeTec.Primero
                         if (File.Exists(file.ToLower().Replace(pdfExtension, ".pdf")))
                             File.Copy(file.ToLower().Replace(pdfExtension, ".pdf"), newFile.ToLower().Replace(".stp", ".pdf"), true);
                         if (File.Exists(file.ToLower().Replace(pdfExtension, ".cadxml")))
-                            File.Copy(file.ToLower().Replace(pdfExtension, ".cadxml"), newFile.ToLower().Replace(pdfExtension, ".cadxml"), true);
+                            File.Copy(file.ToLower().Replace(pdfExtension, ".cadxml"), newFile.ToLower().Replace(".stp", ".cadxml"), true);
                         else
                         {
                             var content = fInfo.Name.Remove(fInfo.Name.Length - fInfo.Extension.Length) + "|" + fInfo.Name.Remove(fInfo.Name.Length - fInfo.Extension.Length);
@@ -670,14 +670,14 @@ namespace LormeTec.Primero
                     var fInfo = new FileInfo(file);
                     var newFile = DataHub.AppSettings.TempPath + "Import\\" + Guid.NewGuid().ToString() + ".obj";
                     File.Copy(file, newFile, true);
-                    if (File.Exists(file.ToLower().Replace(fInfo.Extension, ".pdf")))
-                        File.Copy(file.ToLower().Replace(fInfo.Extension, ".pdf"), newFile.ToLower().Replace(fInfo.Extension, ".pdf"), true);
-                    if (File.Exists(file.ToLower().Replace(fInfo.Extension, ".cadxml")))
-                        File.Copy(file.ToLower().Replace(fInfo.Extension, ".cadxml"), newFile.ToLower().Replace(fInfo.Extension, ".cadxml"), true);
+                    if (File.Exists(file.ToLower().Replace(".obj", ".pdf")))
+                        File.Copy(file.ToLower().Replace(".obj", ".pdf"), newFile.ToLower().Replace(".obj", ".pdf"), true);
+                    if (File.Exists(file.ToLower().Replace(".obj", ".cadxml")))
+                        File.Copy(file.ToLower().Replace(".obj", ".cadxml"), newFile.ToLower().Replace(".obj", ".cadxml"), true);
                     else
                     {
                         var content = fInfo.Name.Remove(fInfo.Name.Length - fInfo.Extension.Length) + "|" + fInfo.Name.Remove(fInfo.Name.Length - fInfo.Extension.Length);
-                        File.WriteAllText(newFile.ToLower().Replace(fInfo.Extension, ".txt"), content);
+                        File.WriteAllText(newFile.ToLower().Replace(".obj", ".txt"), content);
                     }
 
                     _fileToImport.Enqueue(newFile);

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Threading;
 using LormeTec.Primero.ClassFunctions;
 using LormeTec.Primero.Controls.CADIntegration;
 using LormeTec.Primero.Controls.Core;
@@ -60,7 +61,7 @@ namespace LormeTec.Primero.Controls.Jobs
                 foreach (var card in PanelParts.Children.OfType<JobPartElement>())
                 {
                     var fresh = parts.First(x => x.EntryId == card.Jobpart.EntryId);
-                    if (fresh.Part.State != card.Jobpart.Part.State || fresh.Quantity != card.Jobpart.Quantity)
+                    if (fresh.SerializeObjectToString() != card.Jobpart.SerializeObjectToString())
                         card.Jobpart = fresh;
                 }
                 _jobParts = parts;
@@ -197,7 +198,9 @@ namespace LormeTec.Primero.Controls.Jobs
 
         private void ButtonEditHeader_Click(object sender, RoutedEventArgs e)
         {
-            GlobalServices.ModalService.NavigateTo(new JobHeaderEditor(DataHub.ActiveJob), saved =>
+            // The editor works on a copy; saving makes the copy the active job.
+            var job = DataHub.ActiveJob.DeSerializeObjectFromString(DataHub.ActiveJob.SerializeObjectToString());
+            GlobalServices.ModalService.NavigateTo(new JobHeaderEditor(job), saved =>
             {
                 if (saved)
                     MainWindow.Instance.activeControl.Content = new JobEditor(DataHub.ActiveJob.JobId);
@@ -272,7 +275,12 @@ namespace LormeTec.Primero.Controls.Jobs
         private static CadProgress CadProgress()
         {
             var progress = new CadProgress();
-            progress.PropertyChanged += (sender, e) => MainWindow.Instance.ReportStatus(progress.ActionText);
+            progress.PropertyChanged += (sender, e) =>
+            {
+                MainWindow.Instance.ReportStatus(progress.ActionText);
+                // The export runs on the UI thread: the text is drawn before it goes on.
+                Application.Current.Dispatcher.Invoke(DispatcherPriority.ApplicationIdle, new Action(() => { }));
+            };
             return progress;
         }
 

@@ -78,8 +78,14 @@ namespace LormeTec.Primero.Controls.Jobs
             this.MouseDown += JobPartElement_MouseDown;
         }
 
+        /// <summary>
+        /// A click on the card raises Clicked; the submenu icon and the open submenu take their
+        /// own clicks.
+        /// </summary>
         private void JobPartElement_MouseDown(object sender, MouseButtonEventArgs e)
         {
+            if (e.OriginalSource == ImageSubmenu || GridSubMenu.Visibility == Visibility.Visible)
+                return;
             if (Clicked != null)
                 Clicked(this, new EventArgs());
         }
@@ -191,7 +197,7 @@ namespace LormeTec.Primero.Controls.Jobs
         public event EventHandler DataChanged;
 
         /// <summary>
-        /// A click on the overlay label and focus on the step text box both raise Clicked.
+        /// Focus on the step text box raises Clicked.
         /// </summary>
         private void UIElement_OnGotFocus(object sender, RoutedEventArgs e)
         {

@@ -82,10 +82,11 @@ namespace LormeTec.Primero.Helpers
         /// </summary>
         private static void CopyFolder(string source, string target, params string[] leaveOut)
         {
+            Func<string, bool> copied = x => !leaveOut.Contains(Path.GetFileName(x), StringComparer.OrdinalIgnoreCase);
             Directory.CreateDirectory(target);
-            foreach (var file in Directory.GetFiles(source).Where(x => !leaveOut.Contains(Path.GetFileName(x), StringComparer.OrdinalIgnoreCase)))
+            foreach (var file in Directory.GetFiles(source).Where(copied))
                 File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
-            foreach (var folder in Directory.GetDirectories(source).Where(x => !leaveOut.Contains(Path.GetFileName(x), StringComparer.OrdinalIgnoreCase)))
+            foreach (var folder in Directory.GetDirectories(source).Where(copied))
                 CopyFolder(folder, Path.Combine(target, Path.GetFileName(folder)));
         }
     }

@@ -339,7 +339,7 @@ namespace PrimeroCloudService
         /// </summary>
         public void Part_SendToAnalyser(User user, Part part)
         {
-            var known = parts.ContainsKey(part.PartId) ? parts[part.PartId] : part;
+            var known = Known(part);
             var family = families.FirstOrDefault(x => x.SMMaterialId == known.MaterialId);
             var material = family == null ? materials.FirstOrDefault(x => x.SMMaterialId == known.MaterialId) : materials.Where(x => x.Family == family.Family).OrderBy(x => x.Thickness).FirstOrDefault();
             if (material != null)
@@ -378,12 +378,21 @@ namespace PrimeroCloudService
 
         public void Part_SendToDocumentGenerator(User user, Part part)
         {
-            MakeReady(parts.ContainsKey(part.PartId) ? parts[part.PartId] : part);
+            MakeReady(Known(part));
+        }
+
+        /// <summary>
+        /// The stored part, or the part as sent when none is stored.
+        /// </summary>
+        private Part Known(Part part)
+        {
+            Part known;
+            return parts.TryGetValue(part.PartId, out known) ? known : part;
         }
 
         private void SetState(Part part, int state, string description)
         {
-            var known = parts.ContainsKey(part.PartId) ? parts[part.PartId] : part;
+            var known = Known(part);
             known.State = state;
             known.StateDescription = description;
             parts[part.PartId] = known;

@@ -35,7 +35,8 @@ namespace LormeTec.Primero.Tests
                         {
                             new MaterialLink { CustomerMaterial = "Stahl", MaterialFamily = Plain },
                             new MaterialLink { CustomerMaterial = "Edelstahl Folie", MaterialFamily = Foil },
-                            new MaterialLink { CustomerMaterial = "Edelstahl gebürstet", MaterialFamily = Brushed }
+                            new MaterialLink { CustomerMaterial = "Edelstahl gebürstet", MaterialFamily = Brushed },
+                            new MaterialLink { CustomerMaterial = "Holz", MaterialFamily = Guid.NewGuid() }
                         }
                     }.SerializeObject(temp.Path + "Material.xml");
                 var parts = new[] { "Stahl", "Edelstahl Folie", "Edelstahl gebürstet", "Holz" }

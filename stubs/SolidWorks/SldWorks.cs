@@ -20,6 +20,17 @@ namespace SolidWorks.Interop.sldworks
         string GetPathName();
         ModelDocExtension Extension { get; }
         FeatureManager FeatureManager { get; }
+        ConfigurationManager ConfigurationManager { get; }
+    }
+
+    public interface ConfigurationManager
+    {
+        Configuration ActiveConfiguration { get; }
+    }
+
+    public interface Configuration
+    {
+        string Name { get; }
     }
 
     public interface IDrawingDoc

@@ -101,7 +101,7 @@ namespace LormeTec.Primero.Controls.CADIntegration
             var _adapter = new InventorAdapter(CadEnums.AdapterType.Assembly);
             Parts = new Dictionary<string, CadPart>();
             _error = _adapter.Error;
-            if (!_adapter.Connected) return null;
+            if (!_adapter.Connected || _adapter.Assembly == null) return null;
             var _root = (_adapter.Assembly.ComponentDefinition as Inventor.ComponentDefinition).GenerateInventorPart(_progress, null, true, null);
             // Material matching runs only after the whole tree has been built.
             SequenceFiles();

@@ -210,14 +210,19 @@ namespace LormeTec.Primero.Controls.CADIntegration
                     {
                         System.Console.WriteLine(ex);
                     }
-                    // The view is maximized and fitted before export so the exported output is
-                    // taken from a fitted view.
-                    myInventor.CurrentApplication.ActiveView.WindowState = WindowsSizeEnum.kMaximize;
-                    myInventor.CurrentApplication.ActiveView.Fit(true);
-                    // publiziere die aktuelle STEP-Datei
-                    PublishSTP(doc, result);
-
-                    doc.Close(true);
+                    try
+                    {
+                        // The view is maximized and fitted before export so the exported output is
+                        // taken from a fitted view.
+                        myInventor.CurrentApplication.ActiveView.WindowState = WindowsSizeEnum.kMaximize;
+                        myInventor.CurrentApplication.ActiveView.Fit(true);
+                        // publiziere die aktuelle STEP-Datei
+                        PublishSTP(doc, result);
+                    }
+                    finally
+                    {
+                        doc.Close(true);
+                    }
 
                     // A drawing is expected next to the part with the same name and the .idw
                     // extension; without one no PDF is made.
@@ -225,11 +230,17 @@ namespace LormeTec.Primero.Controls.CADIntegration
                     {
                         if (_progress != null) _progress.ActionText = "   Exportiere Fertigungszeichnung";
                         doc = myInventor.CurrentApplication.Documents.Open(result.FileName.Replace(".ipt", ".idw"), true);
-                        doc.Update2(true);
-                        myInventor.CurrentApplication.ActiveView.WindowState = WindowsSizeEnum.kMaximize;
-                        myInventor.CurrentApplication.ActiveView.Fit(true);
-                        PublishPDF((Inventor.DrawingDocument)doc, result);
-                        doc.Close(true);
+                        try
+                        {
+                            doc.Update2(true);
+                            myInventor.CurrentApplication.ActiveView.WindowState = WindowsSizeEnum.kMaximize;
+                            myInventor.CurrentApplication.ActiveView.Fit(true);
+                            PublishPDF((Inventor.DrawingDocument)doc, result);
+                        }
+                        finally
+                        {
+                            doc.Close(true);
+                        }
                     }
 
                     // füge das Teil in die Partliste ein
@@ -338,7 +349,17 @@ namespace LormeTec.Primero.Controls.CADIntegration
                                     {
                                         // wenn child existiert
                                         bool found = false;
-                                        Inventor.BrowserNode occ_node = bp.GetBrowserNodeFromObject(occ);
+                                        Inventor.BrowserNode occ_node = null;
+                                        try
+                                        {
+                                            // An occurrence without a browser node stays directly
+                                            // under this node.
+                                            occ_node = bp.GetBrowserNodeFromObject(occ);
+                                        }
+                                        catch
+                                        {
+
+                                        }
                                         if (occ_node != null)
                                         {
                                             foreach (BrowserFolder fold in folderMapper.Keys)
@@ -443,7 +464,7 @@ namespace LormeTec.Primero.Controls.CADIntegration
                 result.Description = propSet.GetStringValue(InventorNames.propDescription);
                 result.StockNumber = propSet.GetStringValue(InventorNames.propStockNumber);
                 result.PartNumber = propSet.GetStringValue(InventorNames.propPartNum);
-                result.PartType = (doc.Type).ComponentDefinitionToInventorPartType();
+                result.PartType = (((PartDocument)doc).ComponentDefinition.Type).ComponentDefinitionToInventorPartType();
                 // Any error from here on is shown to the user and the method returns null.
                 var _def = (SheetMetalComponentDefinition)((PartDocument)doc).ComponentDefinition;
                 result.Material = _def.Material.Name;

@@ -114,19 +114,20 @@ namespace LormeTec.Primero.Controls.CADIntegration
             Parts = new Dictionary<string, CadPart>();
             error = sa.Error;
             // Abfrage Verbindungszustand
-            if (!sa.Connected)
+            if (!sa.Connected || sa.Assembly == null)
                 // Fehler Rückgabe aus dem Konstruktor wenn vorhanden
                 return null;
             // SequenceFiles reads the Material values set during GeneratePart, so it must run
             // afterwards.
-            CadPart assemblyRoot = GeneratePart(progress, sa);
+            CadPart assemblyRoot = GeneratePart(progress ?? new CadProgress(), sa);
             SequenceFiles();
             return assemblyRoot;
         }
 
         /// <summary>
         /// Reads the active assembly's properties, counts part files and exports every sheet-metal
-        /// part; progress must not be null, since it is written without a check.
+        /// part; progress must not be null, since it is written without a check (GetAssemblyTree
+        /// hands in a new one when its caller gives none).
         /// </summary>
         private static CadPart GeneratePart(CadProgress progress, SolidworksAdapter adapter)
         {
@@ -171,9 +172,7 @@ namespace LormeTec.Primero.Controls.CADIntegration
                 else
                 {
                   FileInfo fi = new FileInfo(result.FileName);
-                  // Replace removes every occurrence of the extension text, e.g. "a.sldprt.sldprt"
-                  // becomes "a".
-                  result.Description = fi.Name.Replace(fi.Extension, "");
+                  result.Description = Path.GetFileNameWithoutExtension(fi.Name);
                 }
             }
 
@@ -213,9 +212,11 @@ namespace LormeTec.Primero.Controls.CADIntegration
                 int lWarnings = 0;
                 progress.ActionText = "Bearbeitung " + pt.Value.OccurrenceName;
                 // Each part is opened silently; a part that fails to open leaves model null and
-                // the next line throws.
+                // is skipped like a part that is no sheet metal.
                 model = (ModelDoc2)adapter.CurrentApplication.OpenDoc6(pt.Key, (int)swDocumentTypes_e.swDocPART,
                               (int)swOpenDocOptions_e.swOpenDocOptions_Silent, "", ref lErrors, ref lWarnings);
+                if (model == null)
+                  continue;
                 FeatureManager swFeatureMgr = model.FeatureManager;
                 SheetMetalFolder swSheetMetalFolder = (SheetMetalFolder)swFeatureMgr.GetSheetMetalFolder();
 
@@ -237,7 +238,7 @@ namespace LormeTec.Primero.Controls.CADIntegration
                     string outVal;
                     string val;
                     prp.Get4(DataHub.AppSettings.CadIntegrationTagItemNo, false, out outVal, out val);
-                    pt.Value.PartNumber = string.IsNullOrEmpty(val) ? fi.Name.Replace(fi.Extension, "") : val;
+                    pt.Value.PartNumber = string.IsNullOrEmpty(val) ? Path.GetFileNameWithoutExtension(fi.Name) : val;
                   }
 
                   // Description aus Property holen (falls vorhanden)
@@ -249,13 +250,13 @@ namespace LormeTec.Primero.Controls.CADIntegration
 
                     // Wenn Description in Property vorhanden -> dann diese setzen
                     // Ansonsten Dateiname ohne Extension setzen.
-                    pt.Value.Description = string.IsNullOrEmpty(val) ? fi.Name.Replace(fi.Extension, "") : val;
+                    pt.Value.Description = string.IsNullOrEmpty(val) ? Path.GetFileNameWithoutExtension(fi.Name) : val;
                   }
 
                   IPartDoc currentPart = (IPartDoc)adapter.CurrentApplication.ActiveDoc;
                   string matName = "";
-                  // The material is read from the "Default" configuration only.
-                  pt.Value.Material = currentPart.GetMaterialPropertyName2("Default", out matName);
+                  // The material is read from the part's active configuration.
+                  pt.Value.Material = currentPart.GetMaterialPropertyName2(model.ConfigurationManager.ActiveConfiguration.Name, out matName);
                   progress.ActionText = "   Generiere STEP Datei";
                   model.Extension.SaveAs(TempFilePath + pt.Value.ExportFileName + ".step",
                               (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, null, ref lErrors, ref lWarnings);
@@ -306,9 +307,7 @@ namespace LormeTec.Primero.Controls.CADIntegration
                 if (p.Value.Material == link.CustomerMaterial)
                 {
                   var sm = DataHub.MaterialFamilys.FirstOrDefault(x => x.SMMaterialId == link.MaterialFamily);
-                  // FirstOrDefault yields null when no family matches the link, which makes this
-                  // access throw.
-                  if (!sm.Foil && !sm.GrindedA && !sm.GrindedB && !sm.Brushed)
+                  if (sm != null && !sm.Foil && !sm.GrindedA && !sm.GrindedB && !sm.Brushed)
                   {
                     p.Value.ImportNeedsUser = false;
                     break;

@@ -95,14 +95,14 @@ namespace LormeTec.Primero.Controls.CADIntegration
                         {
                             CadSystem = "CustomerAdapter:Standard",
                             Material = _parts[2],
-                            PartNumber = _pf.Name.Replace(_pf.Extension, ""),
-                            Description = _pf.Name.Replace(_pf.Extension, ""),
+                            PartNumber = Path.GetFileNameWithoutExtension(_pf.Name),
+                            Description = Path.GetFileNameWithoutExtension(_pf.Name),
                             StockNumber = "",
                             BOMType = CadBOMType.Default,
                             OccurrenceName = i.ToString("00000"),
                             PartType = CadPartType.SheetMetal,
                             Pieces = 1,
-                            FileName = _pf.FullName.Replace(".step", ".stp"),
+                            FileName = _pf.FullName,
                             ImportNeedsUser = true,
                             ExportFileName = Guid.NewGuid().ToString()
                         };
@@ -125,7 +125,7 @@ namespace LormeTec.Primero.Controls.CADIntegration
                         // separator.
                         File.Copy(_pf.FullName, destfilepath + _newpart.ExportFileName + _pfext, true);
                         // A PDF with the same base name is copied along under the same GUID.
-                        if (File.Exists( _pf.FullName.Replace( _pf.Extension, ".pdf"))) File.Copy(_pf.FullName.Replace(_pf.Extension, ".pdf"), destfilepath + _newpart.ExportFileName + ".pdf", true);
+                        if (File.Exists(Path.ChangeExtension(_pf.FullName, ".pdf"))) File.Copy(Path.ChangeExtension(_pf.FullName, ".pdf"), destfilepath + _newpart.ExportFileName + ".pdf", true);
 
 
                         _newpart.SerializeObject(destfilepath + _newpart.ExportFileName + ".cadxml");

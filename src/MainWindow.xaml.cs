@@ -124,7 +124,9 @@ namespace LormeTec.Primero
             }
             catch (Exception e)
             {
-                File.AppendAllText(DataHub.AppSettings.TempPath + "errorlog_primero.txt", e.Message);
+                MessageBox.Show("Fehler beim Start!\r\n\r\n" + e.Message, "ACHTUNG!", MessageBoxButton.OK, MessageBoxImage.Error);
+                if (DataHub.AppSettings != null && Directory.Exists(DataHub.AppSettings.TempPath))
+                    File.AppendAllText(DataHub.AppSettings.TempPath + "errorlog_primero.txt", e.Message);
             }
         }
 
@@ -207,8 +209,9 @@ namespace LormeTec.Primero
                     fswImportRemoteFiles.EnableRaisingEvents = true;
 
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show("Fehler beim Import der übergebenen Datei!\r\n\r\n" + ex.Message, DataHub.MessageboxHeader, MessageBoxButton.OK, MessageBoxImage.Error);
                     fswImportRemoteFiles.EnableRaisingEvents = true;
                 }
             }));
@@ -296,7 +299,6 @@ namespace LormeTec.Primero
             try
             {
                 DataHub.PartStateEnum = DataHub.Client.PartStateEnum_GetList(DataHub.CustomerData.User).ToList();
-                _functionMessage = "OK";
             }
             catch (Exception ex)
             {
@@ -322,7 +324,6 @@ namespace LormeTec.Primero
             try
             {
                 DataHub.RejectReasons = DataHub.Client.Document_RejectReason_GetList().ToList();
-                _functionMessage = "OK";
             }
             catch (Exception ex)
             {
@@ -435,7 +436,6 @@ namespace LormeTec.Primero
             try
             {
                 DataHub.DynamicTranslations = DataHub.Client.Translation_Load(DataHub.CustomerData.User).ToList();
-                _functionMessage = "OK";
             }
             catch (Exception ex)
             {
@@ -451,7 +451,6 @@ namespace LormeTec.Primero
                 DataHub.News = DataHub.Client.NewsFeed_GetList(DataHub.CustomerData.User, "DE", DateTime.Now).ToList().OrderByDescending(x=>x.ReleaseStart).ToList();
                 DataHub.NewsMode = 0;
                 int.TryParse(DataHub.Client.CustomerParameter_Get(DataHub.CustomerData.User, "News.DisplayMode"), out DataHub.NewsMode);
-                _functionMessage = "OK";
             }
             catch (Exception ex)
             {
@@ -500,7 +499,6 @@ namespace LormeTec.Primero
             {
                 DataHub.Materials = DataHub.Client.Material_GetList().ToList();
                 DataHub.MaterialFamilys = DataHub.Client.MaterialFamily_GetList().Where(x => x.SMMaterialId != Guid.Empty).ToList();
-                _functionMessage = "OK";
             }
             catch (Exception ex)
             {
@@ -554,7 +552,7 @@ namespace LormeTec.Primero
                         var i = 1;
                         foreach (var block in reader.Blocks)
                         {
-                            if (block.Entities.Count > 1) continue;
+                            if (block.Entities.Count != 1) continue;
                             var entity = block.Entities[0];
                             if (entity.GetType() == typeof(devDept.Eyeshot.Entities.BlockReference)) continue;
                             newFile = DataHub.AppSettings.TempPath + "Import\\" + Guid.NewGuid().ToString() + ".stp";
@@ -982,16 +980,23 @@ namespace LormeTec.Primero
             }
         }
 
-        private void ButtonShowBendTec(object sender, MouseButtonEventArgs e)
+        private async void ButtonShowBendTec(object sender, MouseButtonEventArgs e)
         {
 
             if (!CheckLoginState()) return;
 
             var techInfo = DataHub.AppSettings.TempPath + "TechInfo_Bend.pdf";
             techInfo.DeleteFile();
-            using (var client = new WebClient())
+            try
             {
-                client.DownloadFile(ConfigurationManager.AppSettings["FileStorageUrl"] + "update/TecInfo_Bend.pdf", techInfo);
+                using (var client = new WebClient())
+                {
+                    await client.DownloadFileTaskAsync(ConfigurationManager.AppSettings["FileStorageUrl"] + "update/TecInfo_Bend.pdf", techInfo);
+                }
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show("Prozessinfo konnte nicht geladen werden!\r\n\r\n" + ex.Message, DataHub.MessageboxHeader, MessageBoxButton.OK, MessageBoxImage.Error);
             }
             if (File.Exists(techInfo))
             {
@@ -1029,15 +1034,22 @@ namespace LormeTec.Primero
             }
         }
 
-        private void ButtonShowDxfTec(object sender, MouseButtonEventArgs e)
+        private async void ButtonShowDxfTec(object sender, MouseButtonEventArgs e)
         {
             if (!CheckLoginState()) return;
 
             var techInfo = DataHub.AppSettings.TempPath + "TechInfo_DXF.pdf";
             techInfo.DeleteFile();
-            using (var client = new WebClient())
+            try
             {
-                client.DownloadFile(ConfigurationManager.AppSettings["FileStorageUrl"] + "update/TecInfo_DXF.pdf", techInfo);
+                using (var client = new WebClient())
+                {
+                    await client.DownloadFileTaskAsync(ConfigurationManager.AppSettings["FileStorageUrl"] + "update/TecInfo_DXF.pdf", techInfo);
+                }
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show("Prozessinfo konnte nicht geladen werden!\r\n\r\n" + ex.Message, DataHub.MessageboxHeader, MessageBoxButton.OK, MessageBoxImage.Error);
             }
             if (File.Exists(techInfo))
             {

@@ -996,6 +996,8 @@ namespace LormeTec.Primero
             }
             catch (WebException ex)
             {
+                // A failed download may leave a partial file behind.
+                techInfo.DeleteFile();
                 MessageBox.Show("Prozessinfo konnte nicht geladen werden!\r\n\r\n" + ex.Message, DataHub.MessageboxHeader, MessageBoxButton.OK, MessageBoxImage.Error);
             }
             if (File.Exists(techInfo))
@@ -1049,6 +1051,8 @@ namespace LormeTec.Primero
             }
             catch (WebException ex)
             {
+                // A failed download may leave a partial file behind.
+                techInfo.DeleteFile();
                 MessageBox.Show("Prozessinfo konnte nicht geladen werden!\r\n\r\n" + ex.Message, DataHub.MessageboxHeader, MessageBoxButton.OK, MessageBoxImage.Error);
             }
             if (File.Exists(techInfo))

@@ -121,6 +121,7 @@ namespace LormeTec.Primero.Controls.Core
                 var pre = Customer.UIDNumber.Substring(0, 2);
                 var num = Customer.UIDNumber.Substring(2);
                 vatservice.checkVat(ref pre, ref num, out valid, out companyName, out address);
+                vatservice.Close();
 
                 if (!valid)
                     MessageBox.Show("Die eingegebne Umsatzsteuernummer ist nicht gültig!");

@@ -29,8 +29,7 @@ namespace LormeTec.Primero.Controls.Core
 
     /// <summary>
     /// Right-clicking the area picks one PNG and uploads its bytes. The dialog closes with true
-    /// only after a successful upload. On failure the exception only goes to the console and the
-    /// dialog stays open.
+    /// only after a successful upload. On failure the error is shown and the dialog stays open.
     /// </summary>
     private void Image_MouseRightButtonDown(object sender, MouseButtonEventArgs e)
     {
@@ -49,6 +48,7 @@ namespace LormeTec.Primero.Controls.Core
       catch (Exception ex)
       {
         Console.WriteLine(ex);
+        MessageBox.Show("Das Logo konnte nicht hochgeladen werden!\r\n\r\n" + ex.Message, DataHub.MessageboxHeader, MessageBoxButton.OK, MessageBoxImage.Error);
       }
 
     }

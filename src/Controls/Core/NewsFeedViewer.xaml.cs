@@ -24,8 +24,8 @@ namespace LormeTec.Primero.Controls.Core
         private readonly DispatcherTimer _autoScroller = new DispatcherTimer();
 
         /// <summary>
-        /// Position of the shown entry. It is used both as the child index in Carousel and as the
-        /// index into DataHub.News.
+        /// Position of the shown entry: the child index in Carousel, whose items hold their
+        /// entries (invalid entries have no item, so DataHub.News may differ).
         /// </summary>
         private int _currentElement;
 
@@ -109,6 +109,13 @@ namespace LormeTec.Primero.Controls.Core
 
         private void AnimateCarousel()
         {
+            // Without a valid entry there is nothing to show or to read more of.
+            if (Carousel.Children.Count == 0)
+            {
+                ColumnDefinitionText.Width = new GridLength(0);
+                return;
+            }
+
             var storyboard = (Storyboard)Resources["CarouselStoryboard"];
 
             if (storyboard != null)
@@ -119,7 +126,7 @@ namespace LormeTec.Primero.Controls.Core
                 storyboard.Begin();
             }
 
-            var actNews = DataHub.News[_currentElement];
+            var actNews = ((NewsFeedItem)Carousel.Children[_currentElement]).Item;
 
             // The read-more column collapses when the entry has no link.
             ColumnDefinitionText.Width = actNews.ReadMoreLink == "" ? new GridLength(0) : new GridLength(200, GridUnitType.Pixel);
@@ -145,10 +152,10 @@ namespace LormeTec.Primero.Controls.Core
 
         private void ReadMore_Click(object sender, MouseButtonEventArgs e)
         {
-            if (DataHub.News[_currentElement].ReadMoreLink == "")
+            if (((NewsFeedItem)Carousel.Children[_currentElement]).Item.ReadMoreLink == "")
                 return;
 
-            var nlink = DataHub.News[_currentElement];
+            var nlink = ((NewsFeedItem)Carousel.Children[_currentElement]).Item;
             // Links ending in "pdf" are downloaded once into the temp cache under the entry id and
             // then reused without fetching again. All other links open in the browser page.
             if (nlink.ReadMoreLink.ToLower().EndsWith("pdf"))
@@ -156,9 +163,21 @@ namespace LormeTec.Primero.Controls.Core
                 Directory.CreateDirectory(DataHub.AppSettings.TempPath + "Newsfeed\\");
                 if (!File.Exists(DataHub.AppSettings.TempPath + "Newsfeed\\" + nlink.EntryId + ".xda"))
                 {
-                    var webClient = new System.Net.WebClient();
-                    // Blocks until the download finishes.
-                    webClient.DownloadFile(new Uri(nlink.ReadMoreLink), DataHub.AppSettings.TempPath + "Newsfeed\\" + nlink.EntryId + ".xda");
+                    try
+                    {
+                        using (var webClient = new System.Net.WebClient())
+                        {
+                            // Blocks until the download finishes.
+                            webClient.DownloadFile(new Uri(nlink.ReadMoreLink), DataHub.AppSettings.TempPath + "Newsfeed\\" + nlink.EntryId + ".xda");
+                        }
+                    }
+                    catch (System.Net.WebException ex)
+                    {
+                        // A partial file would be taken as the cached article next time.
+                        (DataHub.AppSettings.TempPath + "Newsfeed\\" + nlink.EntryId + ".xda").DeleteFile();
+                        System.Windows.MessageBox.Show("Der Artikel konnte nicht geladen werden!\r\n\r\n" + ex.Message, DataHub.MessageboxHeader, MessageBoxButton.OK, MessageBoxImage.Error);
+                        return;
+                    }
                 }
 
                 GlobalServices.ModalService.NavigateTo(new PdfViewer(DataHub.AppSettings.TempPath + "Newsfeed\\" + nlink.EntryId + ".xda", nlink.Title),

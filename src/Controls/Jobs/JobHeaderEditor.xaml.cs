@@ -73,21 +73,23 @@ namespace LormeTec.Primero.Controls.Jobs
                 // The stored id may belong to a family entry or to a single material. Either way,
                 // the family name is used, and setting Text selects the group item with that text.
                 if(DataHub.MaterialFamilys.Count(x => x.SMMaterialId == job.DefaultMaterialTypeStep) == 0)
-                    ComboBoxMaterialGroup.Text = DataHub.Materials.FirstOrDefault(x => x.SMMaterialId == _job.DefaultMaterialTypeStep).Family;
+                    ComboBoxMaterialGroup.Text = DataHub.Materials.FirstOrDefault(x => x.SMMaterialId == _job.DefaultMaterialTypeStep)?.Family;
                 else
                     ComboBoxMaterialGroup.Text = DataHub.MaterialFamilys.FirstOrDefault(x => x.SMMaterialId == _job.DefaultMaterialTypeStep).Family;
 
-                // Relies on the Text assignment above having selected an item.
+                // The Text assignment above selects no item when the group is not listed; the
+                // material list then stays empty.
                 ComboBoxItem grp = (ComboBoxItem)ComboBoxMaterialGroup.SelectedItem;
-                foreach (var item in DataHub.Materials.Where(x => x.Family == ((Material)grp.Tag).Family).OrderBy(y => y.Thickness))
-                {
-                    ComboBoxItem cbi = new ComboBoxItem() { Content = item.Name, Tag = item };
-                    ComboBoxMaterial.Items.Add(cbi);
-                }
+                if (grp != null)
+                    foreach (var item in DataHub.Materials.Where(x => x.Family == ((Material)grp.Tag).Family).OrderBy(y => y.Thickness))
+                    {
+                        ComboBoxItem cbi = new ComboBoxItem() { Content = item.Name, Tag = item };
+                        ComboBoxMaterial.Items.Add(cbi);
+                    }
                 
                 // A default material is only shown when a default group exists.
                 if (_job.DefaultMaterialTypeDxf != Guid.Empty)
-                    ComboBoxMaterial.Text = DataHub.Materials.FirstOrDefault(x => x.SMMaterialId == _job.DefaultMaterialTypeDxf).Name;
+                    ComboBoxMaterial.Text = DataHub.Materials.FirstOrDefault(x => x.SMMaterialId == _job.DefaultMaterialTypeDxf)?.Name;
             }
 
             // Attached only after the initial selection, so that loading does not clear
@@ -126,7 +128,9 @@ namespace LormeTec.Primero.Controls.Jobs
                 _job.DefaultMaterialTypeDxf = ((Material)cbim.Tag).SMMaterialId;
 
             _job.LastUpdated = DataHub.GetTimeStamp();
-            _job.StateId = Int32.Parse(((ComboBoxItem)ComboBoxState.SelectedItem).Tag.ToString());
+            // With no state selected (a state this user may not set), the job keeps its state.
+            if (ComboBoxState.SelectedItem != null)
+                _job.StateId = Int32.Parse(((ComboBoxItem)ComboBoxState.SelectedItem).Tag.ToString());
             ComboBoxItem cbice = (ComboBoxItem)ComboBoxCostEntity.SelectedItem;
             // The cost-centre box is editable. Typed text that matches no item is saved as typed.
             // With empty text and no selection, the previous value stays.

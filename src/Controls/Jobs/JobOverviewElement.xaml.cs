@@ -120,6 +120,7 @@ namespace LormeTec.Primero.Controls.Jobs
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex);
+                    MessageBox.Show("Fehler beim Zusammenführen des Jobs - er wurde eventuell nur teilweise zusammengeführt!\r\n\r\n" + ex.Message, DataHub.MessageboxHeader, MessageBoxButton.OK, MessageBoxImage.Error);
                 }
             });
         }

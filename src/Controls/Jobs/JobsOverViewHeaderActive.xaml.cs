@@ -18,9 +18,12 @@ namespace LormeTec.Primero.Controls.Jobs
 
         private void JobsOverViewHeaderActive_OnDrop(object sender, DragEventArgs e)
         {
-            // The drop payload must be a Job under the Serializable format. StateId 0 makes it
-            // active again; it is saved, and the overview is rebuilt so it reloads.
-            PrimeroCloud.Job node = (PrimeroCloud.Job)e.Data.GetData(DataFormats.Serializable);
+            // The drop payload must be a Job under the Serializable format; other drops are
+            // ignored. StateId 0 makes it active again; it is saved, and the overview is rebuilt so
+            // it reloads.
+            PrimeroCloud.Job node = e.Data.GetData(DataFormats.Serializable) as PrimeroCloud.Job;
+            if (node == null)
+                return;
             node.StateId = 0;
             
             DataHub.Client.Job_CreateUpdate(DataHub.CustomerData.User, node);

@@ -18,6 +18,7 @@ namespace LormeTec.Primero.Controls.Jobs
         private List<Job> _jobs;
         private List<Job> _jobsFiltered;
         private string Filter = "";
+        private Window _window;
 
         public JobsOverviewArchive()
         {
@@ -72,8 +73,14 @@ namespace LormeTec.Primero.Controls.Jobs
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-            Window win = Window.GetWindow(this);
-            win.KeyDown += HandleKeyPress;
+            _window = Window.GetWindow(this);
+            _window.KeyDown += HandleKeyPress;
+        }
+
+        private void UserControl_Unloaded(object sender, RoutedEventArgs e)
+        {
+            // A view that was left takes no more keys of the window.
+            _window.KeyDown -= HandleKeyPress;
         }
 
         /// <summary>

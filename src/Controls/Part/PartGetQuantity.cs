@@ -20,7 +20,7 @@ namespace LormeTec.Primero.Controls.Part
             // Fills an empty description from the material list so the bound label shows a name.
             // This changes the caller's part object.
             if (part.MaterialDescription == null || part.MaterialDescription == "")
-                part.MaterialDescription = DataHub.Materials.Where(x => x.SMMaterialId == part.MaterialId).FirstOrDefault().Name;
+                part.MaterialDescription = DataHub.Materials.Where(x => x.SMMaterialId == part.MaterialId).FirstOrDefault()?.Name;
 
             Part = part;
             DataContext = Part;

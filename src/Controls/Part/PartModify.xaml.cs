@@ -159,7 +159,7 @@ namespace LormeTec.Primero.Controls.Part
 
             // Extended deburring applies only when deburring itself is ticked.
             JobPart.Part.IncludeDeburring2 = ComboBoxDeburStyle.SelectedIndex == 1 && JobPart.Part.IncludeDeburring;
-            JobPart.IncludeDeburring2 = true;
+            JobPart.IncludeDeburring2 = JobPart.Part.IncludeDeburring2;
 
             // MATPROV and NOCUT are appended with a space, not a semicolon; Replace removes every
             // occurrence of the substring.

@@ -290,10 +290,16 @@ namespace LormeTec.Primero.Controls.Part
                     // there.
                     Directory.CreateDirectory(new FileInfo(String.Format(newdxf, j)).DirectoryName);
                     FileStream fileStream = new FileStream(String.Format(newdxf, j), FileMode.Create);
-                    WriteAutodesk write = new WriteAutodesk(paramsFile, fileStream, WriteAutodesk.formatType.ASCII) { Version = WriteAutodesk.versionType.AutoCAD2004 };
-                    write.DoWork();
-                    fileStream.Flush();
-                    fileStream.Close();
+                    try
+                    {
+                        WriteAutodesk write = new WriteAutodesk(paramsFile, fileStream, WriteAutodesk.formatType.ASCII) { Version = WriteAutodesk.versionType.AutoCAD2004 };
+                        write.DoWork();
+                        fileStream.Flush();
+                    }
+                    finally
+                    {
+                        fileStream.Close();
+                    }
 
                    
                     listFiles.Add(String.Format(newdxf, j));

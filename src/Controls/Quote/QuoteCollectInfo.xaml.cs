@@ -52,7 +52,6 @@ namespace LormeTec.Primero.Controls.Quote
                     jobPart.Part.MaterialDescription = "SKIP";
                 }
 
-                if (jobPart.Part.Bends == 0) jobPart.IncludeBending = false;
                 // Only the part of the job quantity not yet ordered is proposed, e.g. 10 - 4 = 6.
                 // If more was ordered than the job needs (10 - 12), the next line clamps the
                 // result to 0.
@@ -60,6 +59,7 @@ namespace LormeTec.Primero.Controls.Quote
                 if (jobPart.QuotedQuantity < 0) jobPart.QuotedQuantity = 0;
 
                 jobPart.IncludeBending = jobPart.Part.IncludeBending;
+                if (jobPart.Part.Bends == 0) jobPart.IncludeBending = false;
                 jobPart.IncludeCertificate = jobPart.Part.IncludeCertificate;
                 jobPart.IncludeDeburring = jobPart.Part.IncludeDeburring;
                 jobPart.IncludeDeburring2 = jobPart.Part.IncludeDeburring2;
@@ -122,7 +122,7 @@ namespace LormeTec.Primero.Controls.Quote
             newDocument.Header.JobId = JobId;
             newDocument.Header.DocumentId = Guid.NewGuid();
             newDocument.Header.CreateDate = DataHub.GetTimeStamp();
-            newDocument.Header.PartCount = list.Count(x => x.Quantity > 0);
+            newDocument.Header.PartCount = list.Count(x => x.QuotedQuantity > 0);
             newDocument.Header.CustomerId = DataHub.CustomerData.Customer.CustomerID;
             newDocument.Header.UserId = DataHub.CustomerData.User.UserId;
 

@@ -481,11 +481,17 @@ namespace LormeTec.Primero.Controls.CADIntegration
                 {
                     if (_progress != null) _progress.ActionText = "   Exportiere Fertigungszeichnung";
                     doc = myInventor.CurrentApplication.Documents.Open(result.FileName.Replace(".ipt", ".idw"), true);
-                    doc.Update2(true);
-                    myInventor.CurrentApplication.ActiveView.WindowState = WindowsSizeEnum.kMaximize;
-                    myInventor.CurrentApplication.ActiveView.Fit(true);
-                    PublishPDF((Inventor.DrawingDocument)doc, result);
-                    doc.Close(true);
+                    try
+                    {
+                        doc.Update2(true);
+                        myInventor.CurrentApplication.ActiveView.WindowState = WindowsSizeEnum.kMaximize;
+                        myInventor.CurrentApplication.ActiveView.Fit(true);
+                        PublishPDF((Inventor.DrawingDocument)doc, result);
+                    }
+                    finally
+                    {
+                        doc.Close(true);
+                    }
                 }
                 // Unlike the tree path, the live part keeps the full temp path and GUID here,
                 // without an extension.
